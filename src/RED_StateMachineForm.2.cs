@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using RED_StateMachine.Properties;
 using CS.Base.Doc;
 using CS.Base.RobotDesign;
-using CS.Base.RobotDesign.Msg;
 
 namespace RED_StateMachine
 {

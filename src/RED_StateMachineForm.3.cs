@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 
-using CS.Base;
-using CS.Base.Resource;
 using CS.Base.Doc;
 using CSR;
 using CS.Base.RobotDesign;
@@ -872,7 +870,6 @@ namespace RED_StateMachine
         /// Places a copy of the selected tree node into CacheItem; a cut also removes it from the
         /// tree. The root is always copied with its children and can't be cut.
         /// </summary>
-        private enum CopyMethod {Copy,Cut};
         private void CopyItem(CopyMethod method)
         {
             UpdateData_Node();

@@ -1,10 +1,8 @@
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using The_Core;
 using CSR;
 using CS.Base.Doc;
-using CS.Base.Core;
 using CS.Base.RobotDesign;
 
 

@@ -6,11 +6,9 @@ using System.IO;
 using System.Collections.Generic;
 
 using CS.Base.RobotDesign;
-using CS.Base.State;
 using CS.Base.Doc;
 
 using CSR;
-using CSR.AI_Manager;
 
 namespace RED_StateMachine
 {
@@ -144,6 +142,16 @@ namespace RED_StateMachine
                 }
                 if (RscSYS.curPltfm.AppID == RscSYS.RSCAppID.DasCloud_Rescue_I)
                     InitializeComponent_EN_U19();
+        }
+
+        /// <summary>
+        /// The platform without coordinates takes the U12 controls, with X and Y hidden and the
+        /// rest moved up onto the Primary background.
+        /// </summary>
+        void InitializeComponent_EN_UNV()
+        {
+            InitializeComponent_EN_U12();
+            LoadConditionPanelGUI();
         }
 
 
@@ -598,7 +606,7 @@ namespace RED_StateMachine
                 // Pins marked IN take no control slot. The index moves on only for pins that are
                 // kept, so control N goes to the Nth kept pin, InOut pins first and then input
                 // pins. Reordering MinVars or MaxVars reassigns which sensor each box edits.
-                if (p.bInOut == InOut.IN) continue;
+                if (p.bInOut == CSR.InOut.IN) continue;
                 index++;
                 com.Min_Ctl = MinVars[index];
                 com.Max_Ctl = MaxVars[index];
@@ -621,7 +629,7 @@ namespace RED_StateMachine
             {
                 if (p.Name == null || p.Name.Length < 1)
                     continue;
-                if (p.bInOut == InOut.IN) continue;
+                if (p.bInOut == CSR.InOut.IN) continue;
                 index++;
                 SensorControlComponent com1 = new SensorControlComponent();
                 com1.Min_Ctl = MinVars[index];
@@ -827,7 +835,11 @@ namespace RED_StateMachine
         /// </summary>
         private string OverWrittenFile = "My123sdfjsflksdfsdfsflkj";
 
-        private bool bProjectSaved = false;
+        /// <summary>
+        /// Nothing is unsaved before Load has set the editor up, so a form that closes during Load
+        /// asks nothing.
+        /// </summary>
+        private bool bProjectSaved = true;
 
         string AIVersion = "";
 

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CS.Base.Doc;
+using CSR;
+using RED_StateMachine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Opens the editor as the start does, on its own UI thread, and answers the dialogs it opens
+/// in the order the test queues the answers; every dialog's text lands in Messages. The form
+/// gets the key it holds itself, so the test begins behind the licence check.
+/// </summary>
+class Editor : IDisposable
+{
+    public static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+    public static string Key = (string)typeof(RED_StateMachineForm).GetField("MyKey", Any).GetValue(null);
+
+    public RED_StateMachineForm Form;
+    public List<string> Messages = new List<string>();
+    private Queue<Action<Form>> answers = new Queue<Action<Form>>();
+    private HashSet<Form> answered = new HashSet<Form>();
+    private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+    /// <summary>
+    /// Runs a test's body on a UI thread of its own.
+    /// </summary>
+    public static void Run(Action body)
+    {
+        Exception error = null;
+        Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        if (!thread.Join(120000))
+            throw new TimeoutException("The editor hangs, most likely on a dialog that no answer closes.");
+        if (error != null)
+            throw new Exception(error.Message, error);
+    }
+
+    public Editor(string platform, string key = null, params Action<Form>[] answersAtStart)
+    {
+        RscSYS.SetPlatform((RscSYS.RSCAppID)typeof(RscSYS.RSCAppID).GetField(platform).GetValue(null));
+        Answer(answersAtStart);
+        timer.Interval = 50;
+        timer.Tick += (s, e) => AnswerDialog();
+        timer.Start();
+        Form = new RED_StateMachineForm(key ?? Key);
+        Form.Show();
+    }
+
+    public void Answer(params Action<Form>[] actions)
+    {
+        foreach (Action<Form> a in actions)
+            answers.Enqueue(a);
+    }
+
+    private void AnswerDialog()
+    {
+        foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+        {
+            if (dialog == Form || !dialog.Modal || !dialog.Visible || answered.Contains(dialog))
+                continue;
+            answered.Add(dialog);
+            FieldInfo text = dialog.GetType().GetField("msgbox_text", Any);
+            Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+            if (answers.Count > 0)
+                answers.Dequeue()(dialog);
+            else
+                dialog.DialogResult = DialogResult.Cancel;
+        }
+    }
+
+    public static Action<Form> Reply(DialogResult result)
+    {
+        return dialog => dialog.DialogResult = result;
+    }
+
+    /// <summary>
+    /// Fills the named fields of a dialog (name, text pairs) and presses its button.
+    /// </summary>
+    public static Action<Form> Fill(string button, params string[] fields)
+    {
+        return dialog =>
+        {
+            for (int i = 0; i < fields.Length; i += 2)
+                dialog.Controls.Find(fields[i], true)[0].Text = fields[i + 1];
+            ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
+        };
+    }
+
+    public object Call(string method, params object[] args)
+    {
+        MethodInfo m = typeof(RED_StateMachineForm).GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+        try
+        {
+            return m.Invoke(Form, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    /// <summary>
+    /// Clicks a button or menu entry by running its handler, as the designer wires it.
+    /// </summary>
+    public void Click(string handler)
+    {
+        Call(handler, null, EventArgs.Empty);
+    }
+
+    public T Get<T>(string field)
+    {
+        return (T)typeof(RED_StateMachineForm).GetField(field, Any).GetValue(Form);
+    }
+
+    public TreeView Tree
+    {
+        get { return Get<TreeView>("tree_Strategy"); }
+    }
+
+    public TreeNode Root
+    {
+        get { return Tree.Nodes[0]; }
+    }
+
+    public void Select(TreeNode node)
+    {
+        Tree.SelectedNode = node;
+    }
+
+    public void Dispose()
+    {
+        timer.Stop();
+        if (!Form.IsDisposed)
+        {
+            Form.AIDLL = "";
+            Form.Close();
+        }
+        AI_Manager.AI = new SM_AI();
+    }
+}
