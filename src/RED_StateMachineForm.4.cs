@@ -28,7 +28,8 @@ namespace RED_StateMachine
             }
 
             TreeNode node = tree_Strategy.SelectedNode;
-            int gameID = _WorldID;
+            // Zero-based, as CopyItem stores the game of the cut.
+            int gameID = _WorldID - 1;
             int level = GetTreeLevel(node);
             // same game copy check
             if (CacheItem.Method == CopyMethod.Cut && CacheItem.GameID != gameID)

@@ -24,6 +24,7 @@ class Editor : IDisposable
     public List<string> Messages = new List<string>();
     private Queue<Action<Form>> answers = new Queue<Action<Form>>();
     private HashSet<Form> answered = new HashSet<Form>();
+    private HashSet<Form> seen = new HashSet<Form>();
     private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
     /// <summary>
@@ -60,17 +61,20 @@ class Editor : IDisposable
 
     private void AnswerDialog()
     {
+        if (Environment.GetEnvironmentVariable("EDITOR_DEBUG") != null)
+            Console.Error.WriteLine("tick: " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + f.Modal + ":" + f.Visible)));
         foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
         {
             if (dialog == Form || !dialog.Modal || !dialog.Visible || answered.Contains(dialog))
                 continue;
             answered.Add(dialog);
+            seen.Add(dialog);
             FieldInfo text = dialog.GetType().GetField("msgbox_text", Any);
             Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-            if (answers.Count > 0)
-                answers.Dequeue()(dialog);
-            else
-                dialog.DialogResult = DialogResult.Cancel;
+            Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Reply(DialogResult.Cancel);
+            // Answered after the tick, so that a dialog the answer opens gets answered too; a
+            // dialog still open after its answer takes the next one.
+            dialog.BeginInvoke((Action)(() => { answer(dialog); answered.Remove(dialog); }));
         }
     }
 
@@ -136,6 +140,10 @@ class Editor : IDisposable
     public void Dispose()
     {
         timer.Stop();
+        // Closed dialogs are disposed here, on their own thread; mono's finalizer would do it
+        // on its thread and fail there.
+        foreach (Form dialog in seen)
+            dialog.Dispose();
         if (!Form.IsDisposed)
         {
             Form.AIDLL = "";
