@@ -382,6 +382,10 @@ namespace RED_StateMachine
 
             tree_Strategy.Nodes[0].Text = AI_Manager.AI.TeamName + GetWorldString() + " Statements";
 
+            // This sets AIVersion to the "RSC_AI2020:" prefix followed by the platform AppID. It is
+            // set before the project is loaded, which checks the file's version against it.
+            this.AIVersion = "RSC_AI2020:" + RscSYS.curPltfm.AppID;
+
             // The project file path is built by plain string joining, so ProjectFolder must end
             // with a path separator. When no .smp file exists, only the tree icons are refreshed.
             string proFile = AI_Manager.AI.ProjectFolder + AI_Manager.AI.ProjectName + ".smp";
@@ -399,9 +403,6 @@ namespace RED_StateMachine
                 lb_World2_Click(null, null);
             else
                 lb_World1_Click(null, null);
-
-            // This sets AIVersion to the "RSC_AI2020:" prefix followed by the platform AppID.
-            this.AIVersion = "RSC_AI2020:" + RscSYS.curPltfm.AppID;
         }
 
         System.Drawing.Bitmap GetBackGroundBMP()

@@ -96,6 +96,28 @@ class Editor : IDisposable
         };
     }
 
+    /// <summary>
+    /// Picks a file in the open-file dialog.
+    /// </summary>
+    public static Action<Form> OpenFile(string path)
+    {
+        return dialog =>
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
+            dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        };
+    }
+
+    /// <summary>
+    /// A new folder for a test's files, ending with a separator.
+    /// </summary>
+    public static string NewFolder()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "smp_" + Guid.NewGuid().ToString("N")) + System.IO.Path.DirectorySeparatorChar;
+        System.IO.Directory.CreateDirectory(folder);
+        return folder;
+    }
+
     public object Call(string method, params object[] args)
     {
         MethodInfo m = typeof(RED_StateMachineForm).GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);

@@ -255,8 +255,8 @@ namespace CSR
         }
 
         /// <summary>
-        /// Empties the statements, states and variables and goes back to game 0. The names the
-        /// project is saved under, its version, the interface and the function names stay.
+        /// Empties the statements, states and variables. The names the project is saved under, its
+        /// version, the interface, the function names and the current game stay.
         /// </summary>
         public void Init()
         {
@@ -266,7 +266,6 @@ namespace CSR
             GVariables.Clear();
             foreach (SM_Function f in Games)
                 f.Variables.Clear();
-            CurGame = 0;
         }
     }
 }
