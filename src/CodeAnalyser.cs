@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using CSR;
 
 namespace RED_StateMachine
 {
@@ -35,15 +37,39 @@ namespace RED_StateMachine
 			"%="
 			};
 
+		/// <summary>
+		/// Keywords, whole numbers, true and false, character literals and the project's names: the
+		/// pins are INT, a global variable has its type, an array the array type. An empty word is
+		/// NULL and anything else ERROR.
+		/// </summary>
 		static SyntaxEelement GetWordType(string word)
 		{
+			if (word.Length == 0) return SyntaxEelement.NULL;
+			if (word == "if") return SyntaxEelement.IF;
+			if (word == "else") return SyntaxEelement.ELSE;
+			if (word == "true" || word == "false") return SyntaxEelement.BOOL;
+			if (word.Length == 3 && word[0] == '\'' && word[2] == '\'') return SyntaxEelement.CHAR;
+			int number;
+			if (int.TryParse(word, NumberStyles.None, CultureInfo.InvariantCulture, out number)) return SyntaxEelement.INT;
+
+			MotherBoard_Interface mbi = AI_Manager.AI.MB_Interface;
+			foreach (List<ParameterDesp> pins in new[] { mbi.InOutPins, mbi.InputPins, mbi.OutputPins })
+				foreach (ParameterDesp p in pins)
+					if (p.Name == word) return SyntaxEelement.INT;
+			foreach (VariableDesp v in AI_Manager.AI.GVariables)
+			{
+				if (v.Name != word) continue;
+				if (v.VarType == VariableType.BOOL)
+					return v.ArraryLength > 0 ? SyntaxEelement.BOOL_ARRAY : SyntaxEelement.BOOL;
+				return v.ArraryLength > 0 ? SyntaxEelement.INT_ARRAY : SyntaxEelement.INT;
+			}
 			return SyntaxEelement.ERROR;
 		}
 
 		static char[] op_chars = { '(', ')', '[', ']', '+', '-', '*', '/', '%', '>', '<', '=', '!', ',' };
 		/// <summary>
-		/// Returns an empty list for null, empty or one-character input. When GetWordType rejects a
-		/// word, the list ends with ERROR and tokenising stops there.
+		/// Returns an empty list for null or empty input. When GetWordType rejects a word, the list
+		/// ends with ERROR and tokenising stops there.
 		/// </summary>
 		static List<SyntaxEelement> ParseSourceCode(string s)
 		{
@@ -52,14 +78,14 @@ namespace RED_StateMachine
 			if (s == null) return ret;
 
 			string s_word = "";
-			// Stops one short of the end so next_char is always in range. The last character is
-			// only ever read as next_char.
-			for (int i = 0; i < s.Length - 1; i++)
+			// A space stands after the last character, so the last character is tokenised too and
+			// the last word ends there.
+			for (int i = 0; i <= s.Length; i++)
 			{
-				char c = s[i];
-				char next_char = s[i + 1];
+				char c = i < s.Length ? s[i] : ' ';
+				char next_char = i + 1 < s.Length ? s[i + 1] : ' ';
 
-				if (c == ' ')
+				if (c == ' ' || c == '\t' || c == '\r' || c == '\n')
 				{
 					// Every delimiter first flushes the pending word, so the word's token comes
 					// before the delimiter's token.
@@ -140,7 +166,7 @@ namespace RED_StateMachine
 						break;
 					}
 
-					ret.Add(SyntaxEelement.RIGHT_BRACE);
+					ret.Add(SyntaxEelement.LEFT_BRACE);
 					s_word = "";
 				}
 				else if (c == '}')
@@ -226,8 +252,10 @@ namespace RED_StateMachine
 
 					ret.Add(SyntaxEelement.RELATION);
 					s_word = "";
+					// Steps over the '=' of ">=" and "<=".
+					if (next_char == '=') i++;
 				}
-				else if ((c == '=' || (c == '!' && next_char == '=')))
+				else if ((c == '=' && next_char == '=') || (c == '!' && next_char == '=') || (c == '&' && next_char == '&') || (c == '|' && next_char == '|'))
 				{
 					SyntaxEelement se = GetWordType(s_word);
 					if (se != SyntaxEelement.ERROR)
@@ -286,17 +314,89 @@ namespace RED_StateMachine
 					// Steps over the '=' of a compound assignment such as "+=".
 					i++;
 				}
-
-				s_word += s[i];
+				else
+					s_word += c;
 			}
+			// Empty words between two delimiters are no tokens.
+			ret.RemoveAll(se => se == SyntaxEelement.NULL);
 
 			return ret;
 		}
         
+        /// <summary>
+        /// Reduces a group whose inner groups are already reduced to one token: VOID for nothing,
+        /// STATEMENT for statements (assignments and expressions ended by ';', if and else, blocks),
+        /// otherwise the type of a single value expression, or ERROR.
+        /// </summary>
         private static SyntaxEelement ParseSimpleString(List<SyntaxEelement> codes)
         {
+            if (codes.Count == 0) return SyntaxEelement.VOID;
+            if (!codes.Exists(se => se == SyntaxEelement.SEMICOLON || se == SyntaxEelement.IF_EXPRESSION || se == SyntaxEelement.ELSE
+                || se == SyntaxEelement.STATEMENT || se == SyntaxEelement.IF_STATEMENT))
+                return ParseValue(codes, 0, codes.Count);
 
-            return SyntaxEelement.ERROR;
+            for (int i = 0; i < codes.Count; )
+            {
+                i = ParseStatement(codes, i);
+                if (i < 0) return SyntaxEelement.ERROR;
+            }
+            return SyntaxEelement.STATEMENT;
+        }
+
+        /// <summary>
+        /// Reads the statement that starts at i and returns where the next one starts, or -1.
+        /// </summary>
+        private static int ParseStatement(List<SyntaxEelement> codes, int i)
+        {
+            if (i >= codes.Count) return -1;
+            SyntaxEelement se = codes[i];
+            if (se == SyntaxEelement.STATEMENT || se == SyntaxEelement.IF_STATEMENT || se == SyntaxEelement.SEMICOLON)
+                return i + 1;
+            if (se == SyntaxEelement.IF_EXPRESSION)
+            {
+                int next = ParseStatement(codes, i + 1);
+                if (next >= 0 && next < codes.Count && codes[next] == SyntaxEelement.ELSE)
+                    return ParseStatement(codes, next + 1);
+                return next;
+            }
+            int end = codes.IndexOf(SyntaxEelement.SEMICOLON, i);
+            if (end < 0) return -1;
+            int assignment = codes.IndexOf(SyntaxEelement.ASSIGNMENT, i, end - i);
+            if (assignment < 0)
+                return ParseValue(codes, i, end) == SyntaxEelement.ERROR ? -1 : end + 1;
+            // Only a single name or array element is assigned to.
+            if (assignment != i + 1 || ParseValue(codes, i, i + 1) == SyntaxEelement.ERROR || ParseValue(codes, assignment + 1, end) == SyntaxEelement.ERROR)
+                return -1;
+            return end + 1;
+        }
+
+        /// <summary>
+        /// A value expression in codes[from..to): values joined by arithmetic and relational
+        /// operators (&& and || are relational), each value after any '!' or sign. A comparison
+        /// or '!' makes it BOOL, arithmetic INT, and a single value keeps its type.
+        /// </summary>
+        private static SyntaxEelement ParseValue(List<SyntaxEelement> codes, int from, int to)
+        {
+            bool bOperand = true;
+            bool bBool = false;
+            for (int i = from; i < to; i++)
+            {
+                SyntaxEelement se = codes[i];
+                if (bOperand && (se == SyntaxEelement.LOGICAL_NEGATAION || se == SyntaxEelement.PLUS))
+                    bBool |= se == SyntaxEelement.LOGICAL_NEGATAION;
+                else if (bOperand && (se == SyntaxEelement.BOOL || se == SyntaxEelement.CHAR || se == SyntaxEelement.BYTE || se == SyntaxEelement.INT || se == SyntaxEelement.EXPRESSION))
+                    bOperand = false;
+                else if (!bOperand && (se == SyntaxEelement.PLUS || se == SyntaxEelement.MULTIPLICATION || se == SyntaxEelement.RELATION))
+                {
+                    bBool |= se == SyntaxEelement.RELATION;
+                    bOperand = true;
+                }
+                else
+                    return SyntaxEelement.ERROR;
+            }
+            if (bOperand) return SyntaxEelement.ERROR;
+            if (bBool) return SyntaxEelement.BOOL;
+            return to - from == 1 ? codes[from] : SyntaxEelement.INT;
         }
         
         /// <summary>
@@ -312,6 +412,7 @@ namespace RED_StateMachine
             // every closer needs at least two nodes on the stack.
             SE_NODE seNode = new SE_NODE();
             seNode.val = SyntaxEelement.VOID;
+            seNode.node_codes = new List<SyntaxEelement>();
             stack.Add(seNode);
 
             SyntaxEelement se;
@@ -322,6 +423,7 @@ namespace RED_StateMachine
                 {
                     seNode = new SE_NODE();
                     seNode.val = codes[i];
+                    seNode.node_codes = new List<SyntaxEelement>();
                     stack.Add(seNode);
                 }
                 else if (codes[i] == SyntaxEelement.RIGHT_PARENTHESIS)
@@ -341,7 +443,7 @@ namespace RED_StateMachine
 					// A BOOL group right after IF merges with it into one IF_EXPRESSION token. Any
 					// other result is added to the parent as a single token in place of the whole
 					// group.
-					if (se == SyntaxEelement.BOOL && tmpCodes[lastCodeIndex] == SyntaxEelement.IF)
+					if (se == SyntaxEelement.BOOL && lastCodeIndex >= 0 && tmpCodes[lastCodeIndex] == SyntaxEelement.IF)
 					{
 						tmpCodes.RemoveAt(lastCodeIndex);
 						tmpCodes.Add(SyntaxEelement.IF_EXPRESSION);
@@ -357,20 +459,21 @@ namespace RED_StateMachine
                     seNode = stack[stack.Count - 1];
                     stack.RemoveAt(stack.Count - 1);
 
-                    if (seNode.val != SyntaxEelement.RIGHT_BRAKET) return SyntaxEelement.ERROR;
+                    if (seNode.val != SyntaxEelement.LEFT_BRACKET) return SyntaxEelement.ERROR;
 
                     se = ParseSimpleString(seNode.node_codes);
                     if (se == SyntaxEelement.ERROR) return SyntaxEelement.ERROR;
-                    if (se != SyntaxEelement.CHAR || se != SyntaxEelement.INT)return SyntaxEelement.ERROR;
+                    if (se != SyntaxEelement.CHAR && se != SyntaxEelement.INT)return SyntaxEelement.ERROR;
                    
                     List<SyntaxEelement> tmpCodes = stack[stack.Count - 1].node_codes;
                     int lastCodeIndex = tmpCodes.Count - 1;
+                    if (lastCodeIndex < 0) return SyntaxEelement.ERROR;
                     SyntaxEelement lastCode = tmpCodes[lastCodeIndex];
                     tmpCodes.RemoveAt(lastCodeIndex);
-                    if (lastCode != SyntaxEelement.BYTE_ARRAY) tmpCodes.Add(SyntaxEelement.BYTE);
-                    else if (lastCode != SyntaxEelement.CHAR_ARRAY) tmpCodes.Add(SyntaxEelement.CHAR);
-                    else if (lastCode != SyntaxEelement.BOOL_ARRAY) tmpCodes.Add(SyntaxEelement.BOOL);
-                    else if (lastCode != SyntaxEelement.INT_ARRAY) tmpCodes.Add(SyntaxEelement.INT);
+                    if (lastCode == SyntaxEelement.BYTE_ARRAY) tmpCodes.Add(SyntaxEelement.BYTE);
+                    else if (lastCode == SyntaxEelement.CHAR_ARRAY) tmpCodes.Add(SyntaxEelement.CHAR);
+                    else if (lastCode == SyntaxEelement.BOOL_ARRAY) tmpCodes.Add(SyntaxEelement.BOOL);
+                    else if (lastCode == SyntaxEelement.INT_ARRAY) tmpCodes.Add(SyntaxEelement.INT);
                     else return SyntaxEelement.ERROR;
                    
                 }
@@ -402,6 +505,7 @@ namespace RED_StateMachine
 
 			SE_NODE seNode = new SE_NODE();
 			seNode.val = SyntaxEelement.VOID;
+			seNode.node_codes = new List<SyntaxEelement>();
 			stack.Add(seNode);
 
 			SyntaxEelement se;
@@ -414,6 +518,7 @@ namespace RED_StateMachine
 				{
 					seNode = new SE_NODE();
 					seNode.val = codes[i];
+					seNode.node_codes = new List<SyntaxEelement>();
 					stack.Add(seNode);
 				}
 				else if (codes[i] == SyntaxEelement.RIGHT_PARENTHESIS)
@@ -430,7 +535,7 @@ namespace RED_StateMachine
 					int lastCodeIndex = tmpCodes.Count - 1;
 					// An IF followed by a BOOL condition becomes IF_EXPRESSION, so the statement
 					// level sees the condition as one token.
-					if (se == SyntaxEelement.BOOL && tmpCodes[lastCodeIndex] == SyntaxEelement.IF)
+					if (se == SyntaxEelement.BOOL && lastCodeIndex >= 0 && tmpCodes[lastCodeIndex] == SyntaxEelement.IF)
 					{
 						tmpCodes.RemoveAt(lastCodeIndex);
 						tmpCodes.Add(SyntaxEelement.IF_EXPRESSION);
@@ -446,20 +551,21 @@ namespace RED_StateMachine
 					seNode = stack[stack.Count - 1];
 					stack.RemoveAt(stack.Count - 1);
 
-					if (seNode.val != SyntaxEelement.RIGHT_BRAKET) return SyntaxEelement.ERROR;
+					if (seNode.val != SyntaxEelement.LEFT_BRACKET) return SyntaxEelement.ERROR;
 
 					se = ParseSimpleString(seNode.node_codes);
 					if (se == SyntaxEelement.ERROR) return SyntaxEelement.ERROR;
-					if (se != SyntaxEelement.CHAR || se != SyntaxEelement.INT) return SyntaxEelement.ERROR;
+					if (se != SyntaxEelement.CHAR && se != SyntaxEelement.INT) return SyntaxEelement.ERROR;
 
 					List<SyntaxEelement> tmpCodes = stack[stack.Count - 1].node_codes;
 					int lastCodeIndex = tmpCodes.Count - 1;
+					if (lastCodeIndex < 0) return SyntaxEelement.ERROR;
 					SyntaxEelement lastCode = tmpCodes[lastCodeIndex];
 					tmpCodes.RemoveAt(lastCodeIndex);
-					if (lastCode != SyntaxEelement.BYTE_ARRAY) tmpCodes.Add(SyntaxEelement.BYTE);
-					else if (lastCode != SyntaxEelement.CHAR_ARRAY) tmpCodes.Add(SyntaxEelement.CHAR);
-					else if (lastCode != SyntaxEelement.BOOL_ARRAY) tmpCodes.Add(SyntaxEelement.BOOL);
-					else if (lastCode != SyntaxEelement.INT_ARRAY) tmpCodes.Add(SyntaxEelement.INT);
+					if (lastCode == SyntaxEelement.BYTE_ARRAY) tmpCodes.Add(SyntaxEelement.BYTE);
+					else if (lastCode == SyntaxEelement.CHAR_ARRAY) tmpCodes.Add(SyntaxEelement.CHAR);
+					else if (lastCode == SyntaxEelement.BOOL_ARRAY) tmpCodes.Add(SyntaxEelement.BOOL);
+					else if (lastCode == SyntaxEelement.INT_ARRAY) tmpCodes.Add(SyntaxEelement.INT);
 					else return SyntaxEelement.ERROR;
 
 				}
@@ -469,7 +575,7 @@ namespace RED_StateMachine
 					seNode = stack[stack.Count - 1];
 					stack.RemoveAt(stack.Count - 1);
 
-					if (seNode.val != SyntaxEelement.RIGHT_BRACE) return SyntaxEelement.ERROR;
+					if (seNode.val != SyntaxEelement.LEFT_BRACE) return SyntaxEelement.ERROR;
 
 					se = ParseSimpleString(seNode.node_codes);
 					if (se == SyntaxEelement.VOID || se == SyntaxEelement.IF_STATEMENT || se == SyntaxEelement.STATEMENT)
@@ -487,9 +593,9 @@ namespace RED_StateMachine
 			// Any group still open at the end makes the whole text invalid.
 			if (stack.Count != 1) return SyntaxEelement.ERROR;
 			se = ParseSimpleString(stack[0].node_codes);
-			// A top-level BOOL counts as a statement here. An EXPRESSION result is reported as
-			// BOOL, and anything else as ERROR.
-			if (se == SyntaxEelement.VOID || se == SyntaxEelement.IF_STATEMENT || se == SyntaxEelement.STATEMENT || se == SyntaxEelement.BOOL)
+			// Statements are reported as STATEMENT, a true/false expression as BOOL, and anything
+			// else as ERROR.
+			if (se == SyntaxEelement.VOID || se == SyntaxEelement.IF_STATEMENT || se == SyntaxEelement.STATEMENT)
 				return SyntaxEelement.STATEMENT;
 			else if(se == SyntaxEelement.BOOL|| se == SyntaxEelement.EXPRESSION)
 				return SyntaxEelement.BOOL;

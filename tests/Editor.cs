@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -35,6 +36,7 @@ class Editor : IDisposable
         Exception error = null;
         Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
         thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
         thread.Start();
         if (!thread.Join(120000))
             throw new TimeoutException("The editor hangs, most likely on a dialog that no answer closes.");
@@ -42,15 +44,54 @@ class Editor : IDisposable
             throw new Exception(error.Message, error);
     }
 
-    public Editor(string platform, string key = null, params Action<Form>[] answersAtStart)
+    public Editor(string platform, string key = null, params Action<Form>[] answersAtStart) : this(answersAtStart)
     {
         RscSYS.SetPlatform((RscSYS.RSCAppID)typeof(RscSYS.RSCAppID).GetField(platform).GetValue(null));
-        Answer(answersAtStart);
+        Form = new RED_StateMachineForm(key ?? Key);
+        Form.Show();
+    }
+
+    private Editor(Action<Form>[] answers)
+    {
+        Answer(answers);
         timer.Interval = 50;
         timer.Tick += (s, e) => AnswerDialog();
         timer.Start();
-        Form = new RED_StateMachineForm(key ?? Key);
-        Form.Show();
+    }
+
+    /// <summary>
+    /// Runs the start with args; once the editor shows, onShown gets it. Returns what the start
+    /// printed.
+    /// </summary>
+    public static string Start(string[] args, Action<RED_StateMachineForm> onShown, params Action<Form>[] answers)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer();
+        shown.Interval = 100;
+        shown.Tick += (s, e) =>
+        {
+            RED_StateMachineForm form = Application.OpenForms.OfType<RED_StateMachineForm>().FirstOrDefault(f => f.Visible);
+            if (form == null)
+                return;
+            shown.Stop();
+            form.BeginInvoke(onShown, form);
+        };
+        using (Editor dialogs = new Editor(answers))
+        {
+            shown.Start();
+            Console.SetOut(output);
+            try
+            {
+                typeof(RED_StateMachineForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
+            }
+            finally
+            {
+                Console.SetOut(console);
+                shown.Stop();
+            }
+        }
+        return output.ToString();
     }
 
     public void Answer(params Action<Form>[] actions)
@@ -71,11 +112,24 @@ class Editor : IDisposable
             seen.Add(dialog);
             FieldInfo text = dialog.GetType().GetField("msgbox_text", Any);
             Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-            Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Reply(DialogResult.Cancel);
+            Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Dismiss;
             // Answered after the tick, so that a dialog the answer opens gets answered too; a
             // dialog still open after its answer takes the next one.
             dialog.BeginInvoke((Action)(() => { answer(dialog); answered.Remove(dialog); }));
         }
+    }
+
+    /// <summary>
+    /// Closes a dialog that has no answer queued: a message box with its last button (Cancel,
+    /// No or OK), any other dialog with Cancel.
+    /// </summary>
+    public static void Dismiss(Form dialog)
+    {
+        FieldInfo buttons = dialog.GetType().GetField("buttons", Any);
+        if (buttons == null)
+            dialog.DialogResult = DialogResult.Cancel;
+        else
+            ((Button[])buttons.GetValue(dialog)).Last(b => b != null).PerformClick();
     }
 
     public static Action<Form> Reply(DialogResult result)
@@ -166,7 +220,7 @@ class Editor : IDisposable
         // on its thread and fail there.
         foreach (Form dialog in seen)
             dialog.Dispose();
-        if (!Form.IsDisposed)
+        if (Form != null && !Form.IsDisposed)
         {
             Form.AIDLL = "";
             Form.Close();

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using CSR;
 using RED_StateMachine;
@@ -54,18 +53,8 @@ public class StartTests
     {
         Editor.Run(() =>
         {
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                typeof(RED_StateMachineForm).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "RMU_Rescue_I", Editor.Key + "x" } });
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Equal("No AI was chosen.", output.ToString().Trim());
+            string output = Editor.Start(new[] { "RMU_Rescue_I", Editor.Key + "x" }, null);
+            Assert.Equal("No AI was chosen.", output.Trim());
         });
     }
 }

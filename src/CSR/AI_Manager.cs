@@ -162,19 +162,20 @@ namespace CSR
         }
 
         /// <summary>
-        /// Checks the advanced condition and action of a statement; empty text is fine.
-        /// error_info names the one that failed.
+        /// Checks the advanced condition (a true/false expression) and action (statements) of a
+        /// statement with the code analyser; empty text is fine. error_info names the one that
+        /// failed and why.
         /// </summary>
         public static bool CheckStatement(string condition, string action, ref string error_info)
         {
-            if (!string.IsNullOrEmpty(condition) && CodeAnalyser.IsStatements(condition) == SyntaxEelement.ERROR)
+            if (!string.IsNullOrEmpty(condition) && CodeAnalyser.IsStatements(condition) != SyntaxEelement.BOOL)
             {
-                error_info = "Advanced Condition: " + condition;
+                error_info = "Advanced Condition: \"" + condition + "\" is not a true/false expression of numbers, sensors and variables with matching brackets.";
                 return false;
             }
-            if (!string.IsNullOrEmpty(action) && CodeAnalyser.IsStatements(action) == SyntaxEelement.ERROR)
+            if (!string.IsNullOrEmpty(action) && CodeAnalyser.IsStatements(action) != SyntaxEelement.STATEMENT)
             {
-                error_info = "Advanced Action: " + action;
+                error_info = "Advanced Action: \"" + action + "\" is not a list of statements (assignments ended by ';', if/else, braces) of sensors, actuators and variables with matching brackets.";
                 return false;
             }
             return true;
