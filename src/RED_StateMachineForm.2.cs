@@ -599,7 +599,7 @@ namespace RED_StateMachine
                     CState = 1;
                     this.tree_Strategy.SelectedNode = Pre_Meneuver;
                     
-                    MessageBox.Show("Syntax Error : Advanced Condition or Action!\r\n" + error_info);
+                    MessageBox.Show("The exit condition must be set for Non-Interrupt action.");
                     return;
                 }
             }
@@ -638,6 +638,9 @@ namespace RED_StateMachine
         private void bt_DefineState_Click(object sender, EventArgs e)
         {
             UpdateData_Node();
+            // The state manager looks for the exit states in the AI's lists, so the shown
+            // world's list takes the tree as it is now.
+            AI_Manager.Generate_AI_ActionList(tree_Strategy.Nodes[0]);
             // The selection is remembered because the state manager may rename or remove states
             // and the list is rebuilt. If the old name no longer exists, no item matches.
             object item = cb_ExitState.SelectedItem;

@@ -215,7 +215,7 @@ namespace RED_StateMachine
 				foreach (ParameterDesp aPin in AI_Manager.AI.MB_Interface.InOutPins)
                 {
                     if (aPin.Name == null || aPin.Name.Length < 1) continue;
-					if (aPin.bInOut == InOut.INPUT) continue;
+					if (aPin.bInOut == InOut.IN) continue;
 
                     curIndex++;
                     SensorControlComponent myCC;
@@ -232,7 +232,7 @@ namespace RED_StateMachine
 				foreach (ParameterDesp aPin in AI_Manager.AI.MB_Interface.InputPins)
                 {
                     if (aPin.Name == null || aPin.Name.Length < 1) continue;
-					if (aPin.bInOut == InOut.INPUT) continue;
+					if (aPin.bInOut == InOut.IN) continue;
 
                     curIndex++;
                     SensorControlComponent myCC;
@@ -444,7 +444,9 @@ namespace RED_StateMachine
 			}
 			else
 			{
-				foreach (SM_Node ai_node_tmp in AI_Manager.AI.Nodes)
+				// The statements of every world count, not only the shown world's.
+				foreach (List<SM_Node> nodes in AI_Manager.AI.AllNodes)
+				foreach (SM_Node ai_node_tmp in nodes)
 				{
 					if (ai_node_tmp.Action.ExitState == null)
 						continue;
