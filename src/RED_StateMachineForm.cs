@@ -142,6 +142,8 @@ namespace RED_StateMachine
                 }
                 if (RscSYS.curPltfm.AppID == RscSYS.RSCAppID.DasCloud_Rescue_I)
                     InitializeComponent_EN_U19();
+                // The form sees the keys first, so F1 opens the help wherever the focus is.
+                KeyPreview = true;
         }
 
         /// <summary>
