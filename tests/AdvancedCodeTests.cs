@@ -51,12 +51,6 @@ public class AdvancedCodeTests
         Assert.StartsWith("Advanced Action", error);
     }
 
-    static void Edit(Editor editor, string button, string code)
-    {
-        editor.Answer(Editor.Fill("bt_OK", "tb_Code", code));
-        editor.Click(button);
-    }
-
     [Fact]
     public void AdvancedCodeIsCheckedOnLeavingAndBuilt()
     {
@@ -78,8 +72,8 @@ public class AdvancedCodeTests
                 TreeTests.Add(editor, TreeTests.AddStatement, "B");
                 TreeNode a = editor.Root.Nodes[0], b = editor.Root.Nodes[1];
                 editor.Select(a);
-                Edit(editor, "bt_AdvCon_Edit_Click", condition);
-                Edit(editor, "bt_AdvAct_Edit_Click", action);
+                editor.EditCode("bt_AdvCon_Edit_Click", condition);
+                editor.EditCode("bt_AdvAct_Edit_Click", action);
                 int shown = editor.Messages.Count;
                 editor.Select(b);
                 editor.Select(a);
@@ -96,7 +90,7 @@ public class AdvancedCodeTests
                 foreach (string wrong in new[] { "(US_Front > 10", "Speed > 10", "US_Front = 10" })
                 {
                     editor.Select(a);
-                    Edit(editor, "bt_AdvCon_Edit_Click", wrong);
+                    editor.EditCode("bt_AdvCon_Edit_Click", wrong);
                     editor.Select(b);
                     Assert.StartsWith("Syntax Error : Advanced Condition or Action!\r\nAdvanced Condition: \"" + wrong + "\"", editor.Messages.Last());
                     Assert.Same(a, editor.Tree.SelectedNode);

@@ -42,12 +42,6 @@ public class BuildTests
         }
     }
 
-    static void Edit(Editor editor, string button, string code)
-    {
-        editor.Answer(Editor.Fill("bt_OK", "tb_Code", code));
-        editor.Click(button);
-    }
-
     /// <summary>
     /// World 1: Escape (Super: front below 20), Wait (Non-Interrupt: time 5 to 10 s, exits in
     /// state Clear: front from 100), Go (always) with Left (left below 30 and right above 100,
@@ -85,10 +79,10 @@ public class BuildTests
         editor.Get<ComboBox>("cB_LED1").SelectedIndex = 1;
         TreeTests.Add(editor, TreeTests.AddSubStatement, "Left");
         editor.Get<NumericUpDown>("NUD_MAX_USL").Value = 30;
-        Edit(editor, "bt_AdvCon_Edit_Click", "US_Right > 100");
+        editor.EditCode("bt_AdvCon_Edit_Click", "US_Right > 100");
         editor.Get<NumericUpDown>("nUD_WheelLeft").Value = 20;
         editor.Get<NumericUpDown>("nUD_WheelRight").Value = 80;
-        Edit(editor, "bt_AdvAct_Edit_Click", "turns = turns + 1;");
+        editor.EditCode("bt_AdvAct_Edit_Click", "turns = turns + 1;");
         editor.Click("lb_World2_Click");
         TreeTests.Add(editor, TreeTests.AddSubStatement, "W2");
         editor.Get<NumericUpDown>("NUD_MIN_COMPASS").Value = 90;
@@ -189,12 +183,12 @@ public class BuildTests
             {
                 ProjectTests.NewProject(editor, folder, "Broken");
                 TreeTests.Add(editor, TreeTests.AddSubStatement, "A");
-                Edit(editor, "bt_AdvAct_Edit_Click", "WheelLeft = ;");
+                editor.EditCode("bt_AdvAct_Edit_Click", "WheelLeft = ;");
                 editor.Click("bt_SaveRealAI_Click");
                 Assert.StartsWith("Syntax Error : Advanced Condition or Action!", editor.Messages[editor.Messages.Count - 2]);
                 Assert.Equal("Build unsuccessfully!\r\n\r\n", editor.Messages.Last());
 
-                Edit(editor, "bt_AdvAct_Edit_Click", "WheelLeft = 5;");
+                editor.EditCode("bt_AdvAct_Edit_Click", "WheelLeft = 5;");
                 editor.Answer(Editor.Fill("bt_Add", "tb_VarName", "speed", "tb_InitialValue", "fast"), Editor.Reply(DialogResult.OK));
                 editor.Click("bt_Add_GlobalVariables_Click");
                 ProjectTests.Save(editor);

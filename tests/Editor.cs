@@ -193,6 +193,15 @@ class Editor : IDisposable
         Call(handler, null, EventArgs.Empty);
     }
 
+    /// <summary>
+    /// Edits an advanced text in the code editor that the button opens.
+    /// </summary>
+    public void EditCode(string button, string code)
+    {
+        Answer(Fill("bt_OK", "tb_Code", code));
+        Click(button);
+    }
+
     public T Get<T>(string field)
     {
         return (T)typeof(RED_StateMachineForm).GetField(field, Any).GetValue(Form);

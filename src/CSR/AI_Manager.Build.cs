@@ -11,7 +11,8 @@ namespace CSR
         /// <summary>
         /// Writes the C program of the project into cFile and builds it into the shared library
         /// dllFile with gcc; false when it doesn't build. The host calls OnTimer every 50 ms
-        /// after it has set the sensors, and reads the actuators and KeyAction back.
+        /// after it has set the sensors, and reads the actuators and KeyAction back. The last
+        /// argument, which the form always passes the same, is not used.
         /// </summary>
         public static bool SaveAI_RSC(string cFile, string dllFile, TreeNode root, string password)
         {
