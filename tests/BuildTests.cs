@@ -93,20 +93,33 @@ public class BuildTests
         ProjectTests.Save(editor);
     }
 
-    [Fact]
-    public void BuildWritesTheProgramAndTheLibraryOfEveryWorld()
+    /// <summary>
+    /// Makes the project and builds it with the Build button; returns its folder and what the
+    /// editor said last.
+    /// </summary>
+    static string BuildProject(out string said)
     {
         string folder = Editor.NewFolder();
+        string last = null;
         Editor.Run(() =>
         {
             using (Editor editor = new Editor("RMU_Rescue_I"))
             {
                 MakeProject(editor, folder);
-                editor.Answer(Editor.Reply(DialogResult.OK));
                 editor.Click("bt_SaveRealAI_Click");
-                Assert.Equal("Build successfully!\r\n\r\nRobot.DLL, and Robot.c are generated in " + folder + ".", editor.Messages.Last());
+                last = editor.Messages.Last();
             }
         });
+        said = last;
+        return folder;
+    }
+
+    [Fact]
+    public void BuildWritesTheProgramAndTheLibraryOfEveryWorld()
+    {
+        string said;
+        string folder = BuildProject(out said);
+        Assert.Equal("Build successfully!\r\n\r\nRobot.DLL, and Robot.c are generated in " + folder + ".", said);
         string program = File.ReadAllText(folder + "Robot.c");
         Assert.Contains("(US_Right > 100)", program);
         Assert.Contains("turns = turns + 1;", program);
@@ -127,15 +140,8 @@ public class BuildTests
     [Fact]
     public void GeneratedProgramFollowsTheStatementTypes()
     {
-        string folder = Editor.NewFolder();
-        Editor.Run(() =>
-        {
-            using (Editor editor = new Editor("RMU_Rescue_I"))
-            {
-                MakeProject(editor, folder);
-                editor.Click("bt_SaveRealAI_Click");
-            }
-        });
+        string said;
+        string folder = BuildProject(out said);
         Library robot = new Library(folder + "Robot.DLL");
         robot["US_Front"] = 200;
         robot["US_Left"] = 10;
