@@ -135,7 +135,7 @@ namespace RED_StateMachine
                     ConvertAI_Region3(true);
                 else if (RscSYS.curPltfm.AppID == RscSYS.RSCAppID.Rescue_Fish)
                     ConvertAI_Region3(false);
-                else
+                else if (RscSYS.curPltfm.bHasCordinate)
                     ConvertAI_Coordiate();
 
                 AI_Manager.AI.AIVersion = AIVersion;
@@ -392,8 +392,8 @@ namespace RED_StateMachine
         }
 
         /// <summary>
-        /// Conversion used for platforms other than the two handled by ConvertAI_Region3; only the
-        /// two pin maxima change, node sensors are left as they are.
+        /// Conversion used for platforms with coordinates other than the two handled by
+        /// ConvertAI_Region3; only the two pin maxima change, node sensors are left as they are.
         /// </summary>
         private void ConvertAI_Coordiate()
         {

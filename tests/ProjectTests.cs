@@ -109,8 +109,10 @@ public class ProjectTests
         });
     }
 
-    [Fact]
-    public void ProjectOfAnotherPlatformIsConvertedAfterABackup()
+    [Theory]
+    [InlineData("DasCloud_Rescue_I", 1000)]
+    [InlineData("UNV_Rescue_I", 2)]
+    public void ProjectOfAnotherPlatformIsConvertedAfterABackup(string platform, int coordinateMax)
     {
         string folder = Editor.NewFolder();
         Editor.Run(() =>
@@ -121,15 +123,17 @@ public class ProjectTests
                 TreeTests.Add(editor, TreeTests.AddSubStatement, "A");
                 Save(editor);
             }
-            using (Editor editor = new Editor("DasCloud_Rescue_I"))
+            using (Editor editor = new Editor(platform))
             {
                 editor.Answer(Editor.OpenFile(folder + "Old.smp"), Editor.Reply(DialogResult.Yes));
                 editor.Click("bt_Load_Strategy_Click");
-                Assert.StartsWith("The loaded AI version(RSC_AI2020:RMU_Rescue_I) is different with the current version(RSC_AI2020:DasCloud_Rescue_I)!", editor.Messages.Last());
+                Assert.StartsWith("The loaded AI version(RSC_AI2020:RMU_Rescue_I) is different with the current version(RSC_AI2020:" + platform + ")!", editor.Messages.Last());
                 Assert.True(File.Exists(folder + "Old.smp.bak"));
-                Assert.Equal("RSC_AI2020:DasCloud_Rescue_I", AI_Manager.AI.AIVersion);
-                Assert.Equal(1000, AI_Manager.AI.MB_Interface.InputPins[9].Max);
+                Assert.Equal("RSC_AI2020:" + platform, AI_Manager.AI.AIVersion);
+                Assert.Equal(coordinateMax, AI_Manager.AI.MB_Interface.InputPins[9].Max);
                 Assert.Equal("A", TreeTests.Names(editor.Root.Nodes));
+                TreeTests.Add(editor, TreeTests.AddSubStatement, "B");
+                Assert.Equal("B,A", TreeTests.Names(editor.Root.Nodes));
             }
         });
     }
