@@ -646,6 +646,7 @@ namespace RED_StateMachine
             object item = cb_ExitState.SelectedItem;
             StateManagerFrm sManager = new StateManagerFrm();
             sManager.ShowDialog(this);
+            sManager.Dispose();
             cb_ExitState.Items.Clear();
             foreach (SM_State state in CSR.AI_Manager.AI.States)
             {
@@ -737,11 +738,13 @@ namespace RED_StateMachine
                 MessageBox.Show("You can't add branch or leaf at root level, please add a branch or leaf under root level.");
                 return;
             }
-            NodeNameForm frm = new NodeNameForm();
-            if (DialogResult.Cancel == frm.ShowDialog(this)) return;
             TreeNode node = new TreeNode();
-            node.Name = frm.mn_name;
-            node.Text = frm.mn_name;
+            using (NodeNameForm frm = new NodeNameForm())
+            {
+                if (DialogResult.Cancel == frm.ShowDialog(this)) return;
+                node.Name = frm.mn_name;
+                node.Text = frm.mn_name;
+            }
 
             // The new statement goes right after the selected one, as its sibling.
             tree_Strategy.SelectedNode.Parent.Nodes.Insert(tree_Strategy.SelectedNode.Index + 1, node);
@@ -761,11 +764,13 @@ namespace RED_StateMachine
                 MessageBox.Show("Only 3 levels are supported!");
                 return;
             }
-            NodeNameForm frm = new NodeNameForm();
-            if (DialogResult.Cancel == frm.ShowDialog(this)) return;
             TreeNode node = new TreeNode();
-            node.Name = frm.mn_name;
-            node.Text = frm.mn_name;
+            using (NodeNameForm frm = new NodeNameForm())
+            {
+                if (DialogResult.Cancel == frm.ShowDialog(this)) return;
+                node.Name = frm.mn_name;
+                node.Text = frm.mn_name;
+            }
 
             // A new sub-statement becomes the first child.
             tree_Strategy.SelectedNode.Nodes.Insert(0, node);
@@ -812,11 +817,13 @@ namespace RED_StateMachine
             if (tree_Strategy.SelectedNode == null) return;
             UpdateData_Node();
 
-            NodeNameForm frm = new NodeNameForm(tree_Strategy.SelectedNode.Name);
-            if (DialogResult.Cancel == frm.ShowDialog(this)) return;
+            using (NodeNameForm frm = new NodeNameForm(tree_Strategy.SelectedNode.Name))
+            {
+                if (DialogResult.Cancel == frm.ShowDialog(this)) return;
 
-            tree_Strategy.SelectedNode.Name = frm.mn_name;
-            tree_Strategy.SelectedNode.Text = frm.mn_name;
+                tree_Strategy.SelectedNode.Name = frm.mn_name;
+                tree_Strategy.SelectedNode.Text = frm.mn_name;
+            }
             SetNode(tree_Strategy.SelectedNode, false);
             bProjectSaved = false;
         }
@@ -881,15 +888,17 @@ namespace RED_StateMachine
             }
             // Spaces are stripped from the team name before the project dialog opens.
             if (AI_Manager.AI.TeamName != null) AI_Manager.AI.TeamName = AI_Manager.AI.TeamName.Replace(" ", "");
-            CreateProjFrm fm = new CreateProjFrm("", "", "", "");
-            bNewProject = false;
-            if (fm.ShowDialog(this) != DialogResult.OK) return;
-            CSR.AI_Manager.AI.ProjectName = fm.pProjName; 
-            CSR.AI_Manager.AI.ProjectFolder = fm.pProjFolder; 
-            CSR.AI_Manager.AI.TeamName = fm.pTeamName; 
-            CSR.AI_Manager.AI.TeamID = fm.pTeamID; 
-            CSR.AI_Manager.AI.AIVersion = AIVersion;
-            UpdateTeamName(fm.pTeamName);
+            using (CreateProjFrm fm = new CreateProjFrm("", "", "", ""))
+            {
+                bNewProject = false;
+                if (fm.ShowDialog(this) != DialogResult.OK) return;
+                CSR.AI_Manager.AI.ProjectName = fm.pProjName; 
+                CSR.AI_Manager.AI.ProjectFolder = fm.pProjFolder; 
+                CSR.AI_Manager.AI.TeamName = fm.pTeamName; 
+                CSR.AI_Manager.AI.TeamID = fm.pTeamID; 
+                CSR.AI_Manager.AI.AIVersion = AIVersion;
+                UpdateTeamName(fm.pTeamName);
+            }
             //reset default parameters for AI Module
             CSR.AI_Manager.NewAI();
             cb_ExitState.Items.Clear();

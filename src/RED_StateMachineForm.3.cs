@@ -466,11 +466,11 @@ namespace RED_StateMachine
                 return;
             }
 
+            CreateProjFrm frmSave=null;
+            SaveExportProjFrm frmExport=null;
             try
             {
                 int nSaveMethod = 0;
-                CreateProjFrm frmSave=null;
-                SaveExportProjFrm frmExport=null;
                 
                 if (bNewProject)
                 {
@@ -568,6 +568,11 @@ namespace RED_StateMachine
             catch
             {
                 GP_SYS.Show("Errors When save the project.", "保存工程错误.");
+            }
+            finally
+            {
+                if (frmSave != null) frmSave.Dispose();
+                if (frmExport != null) frmExport.Dispose();
             }
         }
 
@@ -724,6 +729,7 @@ namespace RED_StateMachine
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
                 AI_Manager.AI.GVariables = defs;
+            frm.Dispose();
         }
 
         private void bt_TeamName_Click(object sender, System.EventArgs e)
@@ -746,6 +752,7 @@ namespace RED_StateMachine
             frm.TopMost = true;
             frm.ShowDialog(this);
             tb_Adv_State.Text = frm.GetCode();
+            frm.Dispose();
         }
 
         private void bt_AdvAct_Edit_Click(object sender, System.EventArgs e)
@@ -754,6 +761,7 @@ namespace RED_StateMachine
             frm.TopMost = true;
             frm.ShowDialog(this);
             tb_Adv_Action.Text = frm.GetCode();
+            frm.Dispose();
         }
 
         private void bt_CSharp_Click(object sender, System.EventArgs e)
@@ -864,6 +872,7 @@ namespace RED_StateMachine
                 frmUploader = new ArduinoUploaderFrm(file, ArduinoUploaderFrm.CoreType.VRBot);
             frmUploader.bDance = _bDance;
             frmUploader.ShowDialog();
+            frmUploader.Dispose();
         }
 
         /// <summary>

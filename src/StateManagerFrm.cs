@@ -43,6 +43,7 @@ namespace RED_StateMachine
 				AI_Manager.AI.States.Add(newState);
 				UpdateGUI_ByState(newState);
 			}
+			myAddStateFrm.Dispose();
 		}
 
 		/// <summary>
@@ -591,6 +592,7 @@ namespace RED_StateMachine
 			myCodeEidtForm.ShowDialog();
 			// The editor's code is read back however the editor was closed.
 			tb_Adv_State.Text = myCodeEidtForm.GetCode();
+			myCodeEidtForm.Dispose();
 		}
 
 		private void cb_AddOr_DrawItem(object sender, DrawItemEventArgs e)

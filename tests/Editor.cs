@@ -25,7 +25,6 @@ class Editor : IDisposable
     public List<string> Messages = new List<string>();
     private Queue<Action<Form>> answers = new Queue<Action<Form>>();
     private HashSet<Form> answered = new HashSet<Form>();
-    private HashSet<Form> seen = new HashSet<Form>();
     private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
     /// <summary>
@@ -109,7 +108,6 @@ class Editor : IDisposable
             if (dialog == Form || !dialog.Modal || !dialog.Visible || answered.Contains(dialog))
                 continue;
             answered.Add(dialog);
-            seen.Add(dialog);
             FieldInfo text = dialog.GetType().GetField("msgbox_text", Any);
             Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
             Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Dismiss;
@@ -225,15 +223,14 @@ class Editor : IDisposable
     public void Dispose()
     {
         timer.Stop();
-        // Closed dialogs are disposed here, on their own thread; mono's finalizer would do it
-        // on its thread and fail there.
-        foreach (Form dialog in seen)
-            dialog.Dispose();
         if (Form != null && !Form.IsDisposed)
         {
             Form.AIDLL = "";
             Form.Close();
         }
         AI_Manager.AI = new SM_AI();
+        // What the editor left undisposed is finalized now, as a later collection would.
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
     }
 }

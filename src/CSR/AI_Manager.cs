@@ -92,11 +92,13 @@ namespace CSR
         /// </summary>
         public static string GetAIFileName(bool bDance)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "AI Project (*.smp)|*.smp";
-            if (dlg.ShowDialog() != DialogResult.OK)
-                return null;
-            return dlg.FileName;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "AI Project (*.smp)|*.smp";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return null;
+                return dlg.FileName;
+            }
         }
 
         /// <summary>

@@ -166,9 +166,9 @@ namespace CSR
 
         private void bt_Browse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
-            if (dlg.ShowDialog(this) == DialogResult.OK)
-                tb_ProjFolder.Text = dlg.SelectedPath;
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    tb_ProjFolder.Text = dlg.SelectedPath;
         }
 
         protected bool TakeNames()
