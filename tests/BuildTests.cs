@@ -226,6 +226,9 @@ public class BuildTests
     public void CodeAndHelpOpenOnlyWithADefaultApplication()
     {
         string folder = Editor.NewFolder();
+        // xdg-mime looks for default applications in these folders: empty ones name none.
+        foreach (string xdg in new[] { "XDG_CONFIG_HOME", "XDG_CONFIG_DIRS", "XDG_DATA_HOME", "XDG_DATA_DIRS" })
+            Environment.SetEnvironmentVariable(xdg, Editor.NewFolder());
         Editor.Run(() =>
         {
             foreach (string platform in new[] { "OzObstacleCourse", "RMU_Rescue_I", "UNV_Rescue_I", "DasCloud_Rescue_I" })
