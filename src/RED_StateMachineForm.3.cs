@@ -135,7 +135,7 @@ namespace RED_StateMachine
                     ConvertAI_Region3(true);
                 else if (RscSYS.curPltfm.AppID == RscSYS.RSCAppID.Rescue_Fish)
                     ConvertAI_Region3(false);
-                else if (RscSYS.curPltfm.bHasCordinate)
+                else
                     ConvertAI_Coordiate();
 
                 AI_Manager.AI.AIVersion = AIVersion;
@@ -392,19 +392,34 @@ namespace RED_StateMachine
         }
 
         /// <summary>
-        /// Conversion used for platforms with coordinates other than the two handled by
-        /// ConvertAI_Region3; only the two pin maxima change, node sensors are left as they are.
+        /// Conversion used for platforms other than the two handled by ConvertAI_Region3: X and Y
+        /// take the current platform's range (coordinates up to 1000, or regions up to 2), and
+        /// saved X/Y ranges above it, in every world and state, are clamped to it.
         /// </summary>
         private void ConvertAI_Coordiate()
         {
             if (AI_Manager.AI.MB_Interface.InputPins.Count < 11)
                 return;
+            int max = RscSYS.curPltfm.bHasCordinate ? 1000 : 2;
 
             //change team new mate value
-            AI_Manager.AI.MB_Interface.InputPins[9].Max = 1000;
+            AI_Manager.AI.MB_Interface.InputPins[9].Max = max;
 
             //change enemy_get_obj value
-            AI_Manager.AI.MB_Interface.InputPins[10].Max = 1000; 
+            AI_Manager.AI.MB_Interface.InputPins[10].Max = max;
+
+            List<SM_State> states = new List<SM_State>(AI_Manager.AI.States);
+            foreach (List<SM_Node> nodes in AI_Manager.AI.AllNodes)
+                foreach (SM_Node node in nodes)
+                    states.Add(node.State);
+            foreach (SM_State state in states)
+            {
+                for (int i = 10; i < 12 && i < state.sensors.Count; i++)
+                {
+                    state.sensors[i].ValMin = Math.Min(state.sensors[i].ValMin, max);
+                    state.sensors[i].ValMax = Math.Min(state.sensors[i].ValMax, max);
+                }
+            }
         }
 
         /// <summary>

@@ -110,14 +110,14 @@ public class ProjectTests
     }
 
     [Theory]
-    [InlineData("DasCloud_Rescue_I", 1000)]
-    [InlineData("UNV_Rescue_I", 2)]
-    public void ProjectOfAnotherPlatformIsConvertedAfterABackup(string platform, int coordinateMax)
+    [InlineData("RMU_Rescue_I", "DasCloud_Rescue_I", 1000)]
+    [InlineData("DasCloud_Rescue_I", "UNV_Rescue_I", 2)]
+    public void ProjectOfAnotherPlatformIsConvertedAfterABackup(string source, string platform, int coordinateMax)
     {
         string folder = Editor.NewFolder();
         Editor.Run(() =>
         {
-            using (Editor editor = new Editor("RMU_Rescue_I"))
+            using (Editor editor = new Editor(source))
             {
                 NewProject(editor, folder, "Old");
                 TreeTests.Add(editor, TreeTests.AddSubStatement, "A");
@@ -127,13 +127,15 @@ public class ProjectTests
             {
                 editor.Answer(Editor.OpenFile(folder + "Old.smp"), Editor.Reply(DialogResult.Yes));
                 editor.Click("bt_Load_Strategy_Click");
-                Assert.StartsWith("The loaded AI version(RSC_AI2020:RMU_Rescue_I) is different with the current version(RSC_AI2020:" + platform + ")!", editor.Messages.Last());
+                Assert.StartsWith("The loaded AI version(RSC_AI2020:" + source + ") is different with the current version(RSC_AI2020:" + platform + ")!", editor.Messages.Last());
                 Assert.True(File.Exists(folder + "Old.smp.bak"));
                 Assert.Equal("RSC_AI2020:" + platform, AI_Manager.AI.AIVersion);
                 Assert.Equal(coordinateMax, AI_Manager.AI.MB_Interface.InputPins[9].Max);
                 Assert.Equal("A", TreeTests.Names(editor.Root.Nodes));
+                editor.Select(editor.Root.Nodes[0]);
+                Assert.Equal(2, ((SM_Node)editor.Root.Nodes[0].Tag).State.sensors[10].ValMax);
                 TreeTests.Add(editor, TreeTests.AddSubStatement, "B");
-                Assert.Equal("B,A", TreeTests.Names(editor.Root.Nodes));
+                Assert.Equal("A(B)", TreeTests.Names(editor.Root.Nodes));
             }
         });
     }
