@@ -117,6 +117,19 @@ namespace RED_StateMachine
         private void Inner_Load_Strategy(string fileName, bool bConvert = false ,string FVersion="")
         {
             int state;
+            if (tree_Strategy.Nodes[0].Nodes != null && tree_Strategy.Nodes[0].Nodes.Count > 0)
+            {
+                // Asked before the new AI is loaded, so choosing Yes saves the current project
+                // under its own names and Cancel leaves it open as it is.
+                DialogResult result = MessageBox.Show("Do you want to save the current project?", "Confirm", MessageBoxButtons.YesNoCancel);
+                if (result == DialogResult.Cancel)
+                    return;
+                if (result == DialogResult.Yes)
+                {
+                    bt_Save_Strategy_Click(null, null);
+                }
+            }
+
             if (!bConvert)
             {
                 state = AI_Manager.LoadAI_NoForm(fileName);
@@ -142,25 +155,11 @@ namespace RED_StateMachine
             }
 
 
-            // The load result is checked before asking to save, so a failed load does not prompt
-            // about the current project.
+            // A failed load leaves the current project and its tree as they are.
             if (state < 0)
             {
                 MessageBox.Show("Failed to load AI!");
                 return;
-            }
-
-            if (tree_Strategy.Nodes[0].Nodes != null && tree_Strategy.Nodes[0].Nodes.Count > 0)
-            {
-                // The new AI is already loaded at this point, so choosing Yes saves the current
-                // editor tree through the save dialog before the tree is rebuilt.
-                DialogResult result = MessageBox.Show("Do you want to save the current project?", "Confirm", MessageBoxButtons.YesNoCancel);
-                if (result == DialogResult.Cancel)
-                    return;
-                if (result == DialogResult.Yes)
-                {
-                    bt_Save_Strategy_Click(null, null);
-                }
             }
 
             // Non-converted loads must already carry exactly the current version; a null version
@@ -440,14 +439,18 @@ namespace RED_StateMachine
                 MessageBox.Show("Not supported old AI version.\r\n\r\nPlease create a new AI!");
             else
             {
+                SM_AI current = AI_Manager.AI;
                 if (iConvert == 0)
                     Inner_Load_Strategy(smp, true, oldVersion);
                 else
                     Inner_Load_Strategy(smp);
-                // Marked saved even when the load was cancelled or failed inside
-                // Inner_Load_Strategy.
-                bNewProject = false;
-                bProjectSaved = true;
+                // Marked saved only when a project was loaded; a load cancelled or failed inside
+                // Inner_Load_Strategy leaves the current project's state as it was.
+                if (AI_Manager.AI != current)
+                {
+                    bNewProject = false;
+                    bProjectSaved = true;
+                }
             }
         }
 
@@ -536,10 +539,12 @@ namespace RED_StateMachine
 
                     if (nSaveMethod == 0)
                     {
-                        AI_Manager.AI.ProjectFolder = frmSave.pProjFolder;
-                        AI_Manager.AI.ProjectName = frmSave.pProjName;
-                        AI_Manager.AI.TeamName = frmSave.pTeamName;
-                        AI_Manager.AI.TeamID = frmSave.pTeamID;
+                        // Action 0 from the save/export dialog saves under that dialog's names too.
+                        CreateProjFrm frmNames = frmSave ?? frmExport;
+                        AI_Manager.AI.ProjectFolder = frmNames.pProjFolder;
+                        AI_Manager.AI.ProjectName = frmNames.pProjName;
+                        AI_Manager.AI.TeamName = frmNames.pTeamName;
+                        AI_Manager.AI.TeamID = frmNames.pTeamID;
                     }
                     else
                     {
@@ -576,7 +581,7 @@ namespace RED_StateMachine
                     else
                     {
                         this.Text = AI_Manager.AI.ProjectName + GP_SYS.Get(" - CoSpace Robot AI Development Panel", " - 酷思倍编程宝");
-                        UpdateTeamName(frmSave.pTeamName);
+                        UpdateTeamName(AI_Manager.AI.TeamName);
                     }
                 }
             }

@@ -85,6 +85,40 @@ public class ProjectTests
     }
 
     [Fact]
+    public void LoadingAsksToSaveTheOpenProjectBeforeItLoads()
+    {
+        string folder = Editor.NewFolder();
+        Editor.Run(() =>
+        {
+            using (Editor editor = new Editor("RMU_Rescue_I"))
+            {
+                NewProject(editor, folder, "Other");
+                TreeTests.Add(editor, TreeTests.AddSubStatement, "X");
+                Save(editor);
+            }
+            using (Editor editor = new Editor("RMU_Rescue_I"))
+            {
+                NewProject(editor, folder, "Mine");
+                TreeTests.Add(editor, TreeTests.AddSubStatement, "A");
+                Save(editor);
+                TreeTests.Add(editor, TreeTests.AddStatement, "B");
+                editor.Answer(Editor.OpenFile(folder + "Other.smp"), Editor.Reply(DialogResult.Yes), Editor.Fill("bt_OK"));
+                editor.Click("bt_Load_Strategy_Click");
+                Assert.Equal("B", Saved(folder + "Mine.smp", "Nodes0/SM_Node[2]/Name"));
+                Assert.Equal("X", TreeTests.Names(editor.Root.Nodes));
+
+                editor.Select(editor.Root.Nodes[0]);
+                TreeTests.Add(editor, TreeTests.AddStatement, "Y");
+                editor.Answer(Editor.OpenFile(folder + "Mine.smp"), Editor.Reply(DialogResult.Cancel));
+                editor.Click("bt_Load_Strategy_Click");
+                Assert.Equal("Other", AI_Manager.AI.ProjectName);
+                Assert.Equal("X,Y", TreeTests.Names(editor.Root.Nodes));
+                Assert.False(editor.Get<bool>("bProjectSaved"));
+            }
+        });
+    }
+
+    [Fact]
     public void ExportWritesAndBuildsACopyAndKeepsTheProject()
     {
         string folder = Editor.NewFolder();
