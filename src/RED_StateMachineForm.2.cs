@@ -453,6 +453,7 @@ namespace RED_StateMachine
                 }
             }
             sm_state.Adv_State = tb_Adv_State.Text;
+            sm_state.AndOr = (string)cb_AddOr.SelectedItem;
             if (RscSYS.curPltfm.AppID == RscSYS.RSCAppID.Striker)
             {
                 if (this.NUD_MIN_LoadedObject.Value == 0 && this.NUD_MAX_LoadedObject.Value == 6)
@@ -468,8 +469,6 @@ namespace RED_StateMachine
                 }
             }
             sm_action.Adv_Action = tb_Adv_Action.Text;
-            
-            sm_state.AndOr = (string)cb_AddOr.SelectedItem;
 
             sm_action.type = _ActionType;
 
@@ -805,8 +804,8 @@ namespace RED_StateMachine
                 sm_node.Action.State_Action = "";
 
                 tree_Strategy.SelectedNode.Remove();
+                bProjectSaved = false;
             }
-            bProjectSaved = false;
         }
 
 

@@ -645,10 +645,9 @@ namespace RED_StateMachine
             if (AI_Manager.AI.Game.Variables != null)
             {
                 foreach (VariableDesp v in AI_Manager.AI.Game.Variables)
-                    defs.Add(v);
+                    defs.Add(v.Clone());
             }
-            // Items in this list are the same objects as in the game, so edits to an existing
-            // variable apply even on cancel; only added or removed items wait for OK.
+            // The dialog edits copies, so every change waits for OK.
             AddVariableForm frm=new AddVariableForm(ref defs);
 
             frm.Text = "Add Local Variables";

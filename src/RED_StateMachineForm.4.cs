@@ -132,6 +132,8 @@ namespace RED_StateMachine
                     cb.Items[index].ToString(),
                     e.Font, brush, e.Bounds, StringFormat.GenericDefault);
             }
+            if (cb.Enabled)
+                brush.Dispose();
         }
 
         private void UpdateWorld()
