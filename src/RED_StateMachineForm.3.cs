@@ -584,6 +584,8 @@ namespace RED_StateMachine
                         UpdateTeamName(AI_Manager.AI.TeamName);
                     }
                 }
+                // An export writes a copy, so only a save of the project itself counts it as saved.
+                if (nSaveMethod <= 1) bProjectSaved = true;
             }
             catch
             {

@@ -201,6 +201,7 @@ public class TreeTests
     [Fact]
     public void ClosingWithUnsavedChangesAsksToSave()
     {
+        string folder = Editor.NewFolder();
         Editor.Run(() =>
         {
             using (Editor editor = new Editor("RMU_Rescue_I"))
@@ -209,6 +210,16 @@ public class TreeTests
                 editor.Answer(Editor.Reply(DialogResult.No));
                 editor.Form.Close();
                 Assert.Equal("Do you want to save the project?", editor.Messages.Last());
+                Assert.True(editor.Form.IsDisposed);
+            }
+            using (Editor editor = new Editor("RMU_Rescue_I"))
+            {
+                ProjectTests.NewProject(editor, folder, "Saved");
+                Add(editor, AddSubStatement, "A");
+                ProjectTests.Save(editor);
+                int shown = editor.Messages.Count;
+                editor.Form.Close();
+                Assert.Equal(shown, editor.Messages.Count);
                 Assert.True(editor.Form.IsDisposed);
             }
         });
